@@ -1,0 +1,545 @@
+using System;
+using IntefaceAviFill;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Drawing.Drawing2D;
+namespace AviFill
+{
+    /// <summary>
+    /// 环形填充
+    /// </summary>
+    public class circularity : IFillAviPic
+    {
+        /// <summary>
+        /// Returns false for an empty path list and also when any step throws; frames already saved
+        /// before the failure stay on disk.
+        /// </summary>
+        public bool CreateFillPic(string[] FilePathstrs, System.Drawing.Image ButtomImage, System.Drawing.Image TopImage)
+        {
+
+            if (FilePathstrs.Length == 0)
+            {
+                return false;
+            }
+            try
+            {
+                //获取图片加队列
+                Bitmap imgPhotoSave = (Bitmap)ButtomImage;
+                Bitmap imgPhotoRect = (Bitmap)TopImage;
+                //宽带
+                int X_Corp = imgPhotoRect.Width / 2;
+                //高带
+                int Y_Corp = imgPhotoRect.Height / 2;
+                int R_0 = 0;
+                //图坎数量
+                int N_Corp = FilePathstrs.Length;
+                for (int i = 0; i < FilePathstrs.Length; i++)
+                {
+                    // The diameter grows by 1000 / N per frame with integer division, no matter
+                    // the picture size. With 4 paths it is 250, 500, 750, then 1000 pixels.
+                    R_0 += 1000 / N_Corp; //半径内敛 
+                    // Drawing goes straight onto the base picture, so each frame keeps the earlier
+                    // circles and the caller's base image is changed.
+                    Graphics g = Graphics.FromImage(imgPhotoSave);
+                    // The texture is tiled from the origin, so the part shown inside the circle is
+                    // the overlay at its own pixel positions, not a shifted copy.
+                    TextureBrush tb = new TextureBrush(imgPhotoRect);//使用画刷等间隔裁减图片
+                    // The circle is centred on the overlay's centre, so the overlay is expected to
+                    // match the base in size.
+                    g.FillEllipse(tb, X_Corp - R_0 / 2, Y_Corp - R_0 / 2, R_0, R_0);//填充圆形
+                    imgPhotoSave.Save(FilePathstrs[i], ImageFormat.Jpeg);
+                }
+            }
+            catch
+            {
+                return false;
+            }
+            return true;
+        }
+    }
+    /// <summary>
+    /// 由下往上
+    /// </summary>
+    public class DownToUp : IFillAviPic
+    {
+        public bool CreateFillPic(string[] FilePathstrs, System.Drawing.Image ButtomImage, System.Drawing.Image TopImage)
+        {
+            if (FilePathstrs.Length == 0)
+            {
+                return false;
+            }
+            try
+            {
+                //获取图片加入队列
+                Bitmap imgPhotoSave = (Bitmap)ButtomImage;
+                Bitmap imgPhotoRect = (Bitmap)TopImage;
+                int N_Corp = FilePathstrs.Length;
+                // The wipe step is the height divided by the path count. With height 480 and 4
+                // paths, the cut rows are 120, 240, 360, then 479.
+                int H_Pixel = ButtomImage.Height / N_Corp; //均分每一高度
+                int H_H_Pixel = 0;
+                for (int i = 0; i < FilePathstrs.Length; i++)
+                {
+                    H_H_Pixel += H_Pixel;
+                    // The last frame is pinned to Height - 1 instead of the summed steps. This
+                    // covers the rows lost to integer division, and it keeps the base slice at
+                    // least one row high.
+                    if (i == FilePathstrs.Length - 1)
+                    {
+                        H_H_Pixel = imgPhotoSave.Height - 1;
+                    }
+                    //获取相应位置图片
+                    Rectangle rectSave = new Rectangle(0, H_H_Pixel, imgPhotoSave.Width, imgPhotoSave.Height - H_H_Pixel);
+                    PixelFormat pixelFormatSave = imgPhotoSave.PixelFormat;
+                    Bitmap bmpSave = imgPhotoSave.Clone(rectSave, pixelFormatSave);
+
+                    // The overlay is cropped with its own height while the base offset is used, so
+                    // both pictures are expected to be the same size.
+                    Rectangle rectTop = new Rectangle(0, TopImage.Height - H_H_Pixel, TopImage.Width, H_H_Pixel);
+                    PixelFormat pixelFormatTop = imgPhotoRect.PixelFormat;
+                    Bitmap bmpTop = imgPhotoRect.Clone(rectTop, pixelFormatTop);
+                    Bitmap bmp = new Bitmap(imgPhotoSave.Width, imgPhotoSave.Height);
+                    Graphics g = Graphics.FromImage(bmp);
+                    g.DrawImageUnscaled(bmpSave, 0, 0, imgPhotoSave.Width, imgPhotoSave.Height);
+                    g.DrawImageUnscaled(bmpTop, 0, bmpSave.Height);
+                    bmp.Save(FilePathstrs[i], ImageFormat.Jpeg);
+
+                }
+            }
+            catch
+            {
+                return false;
+            }
+
+            return true;
+        }
+    }
+    /// <summary>
+    /// 环形旋转渐变
+    /// </summary>
+    public class circumgyrate : IFillAviPic
+    {
+        public bool CreateFillPic(string[] FilePathstrs, System.Drawing.Image ButtomImage, System.Drawing.Image TopImage)
+        {
+            //底图
+            int X_tu1 = ButtomImage.Width / 2;
+            int Y_tu1 = ButtomImage.Height / 2;
+            int Wide_tu = ButtomImage.Width;
+            int Height_tu = ButtomImage.Height;
+            int Wide_sjt = 0;
+
+
+            if (FilePathstrs.Length == 0)
+            {
+                return false;
+            }
+            try
+            {
+                //获取图片加入队列
+                Bitmap imgPhotoSave = (Bitmap)ButtomImage;
+                Bitmap imgPhotoRect = (Bitmap)TopImage;
+
+                //旋转角度
+                float Angle_XZ = 0;
+                //图坎数量
+                for (int i = 0; i < FilePathstrs.Length; i++)
+                {
+                    //获取图片副本
+                    Bitmap imgPhotoSave_Copy = new Bitmap(imgPhotoSave, imgPhotoSave.Width, imgPhotoSave.Height);
+                    // Frames do not pile up because each one starts from a fresh copy of the base.
+                    // The angle step is 360 / N as a float. With 4 paths the angles are 90, 180,
+                    // 270, then 360.
+                    float N_Corp = FilePathstrs.Length;
+                    //旋转角度计算
+                    float XZ_JD = 360 / N_Corp;
+                    //宽带
+                    int Per_Wide = Wide_tu / FilePathstrs.Length;
+                    //高带
+                    int Per_Height = Height_tu / FilePathstrs.Length;
+                    // The overlay side grows by width / N per frame. The overlay is stretched to a
+                    // square of that side, so its aspect ratio is not kept.
+                    Wide_sjt += Per_Wide;
+                    Angle_XZ += XZ_JD;
+                    //裁取一定大小图片
+                    Bitmap bmp_zt = new Bitmap(imgPhotoRect, Wide_sjt, Wide_sjt);
+                    //设置透明度
+                    Color color = System.Drawing.Color.FromArgb(0, 0, 0, 0);
+                   //旋转图片
+                    Bitmap bmp_JZ = KiRotate(bmp_zt, Angle_XZ, color);
+                    //绘图
+                    Graphics g = Graphics.FromImage(imgPhotoSave_Copy);
+                    // The rotated bitmap is larger than the square, so it is centred on the base's
+                    // midpoint using its own size.
+                    g.DrawImage(bmp_JZ, X_tu1 - bmp_JZ.Width / 2, Y_tu1 - bmp_JZ.Height / 2, bmp_JZ.Width, bmp_JZ.Height);
+                    imgPhotoSave_Copy.Save(FilePathstrs[i], ImageFormat.Jpeg);
+                }
+            }
+            catch
+            {
+                return false;
+            }
+            return true;
+
+        }
+        /// <summary>
+        /// 旋转图像
+        /// </summary>
+        static public Bitmap KiRotate(Bitmap bmp, float angle, Color bkColor)
+        {
+            // A one-pixel border of the background colour is added on each side, so the rotated
+            // edges blend into that colour.
+            int w = bmp.Width + 2;
+            int h = bmp.Height + 2;
+            PixelFormat pf;
+            // Color equality also compares named-colour state, so FromArgb(0, 0, 0, 0) from the
+            // caller is not equal to Color.Transparent and the source pixel format is kept.
+            if (bkColor == Color.Transparent)
+                pf = PixelFormat.Format32bppArgb;
+            else
+                pf = bmp.PixelFormat;
+
+            Bitmap tmp = new Bitmap(w, h, pf);
+            Graphics g = Graphics.FromImage(tmp);
+            g.Clear(bkColor);
+            g.DrawImageUnscaled(bmp, 1, 1);
+            g.Dispose();
+
+            GraphicsPath path = new GraphicsPath();
+            path.AddRectangle(new RectangleF(0f, 0f, w, h));
+            System.Drawing.Drawing2D.Matrix mtrx = new System.Drawing.Drawing2D.Matrix();
+            mtrx.Rotate(angle);
+            // These are the bounds of the padded rectangle after rotation. For a 102 by 102
+            // rectangle at 45 degrees they are about 144 by 144, with a negative X and Y.
+            RectangleF rct = path.GetBounds(mtrx);
+            Bitmap dst = new Bitmap((int)(rct.Width), (int)(rct.Height), pf);
+            g = Graphics.FromImage(dst);
+            g.Clear(bkColor);
+            // The translation is set before the rotation, so points are rotated first and then
+            // moved by the negative bounds offset, which brings the whole result into the positive
+            // area of dst.
+            g.TranslateTransform(-rct.X, -rct.Y);
+            g.RotateTransform(angle);
+            g.InterpolationMode = InterpolationMode.HighQualityBilinear;
+            g.DrawImageUnscaled(tmp, 0, 0);
+            g.Dispose();
+            tmp.Dispose();
+
+        
+            return dst;
+        }
+    }
+
+
+   
+    /// <summary>
+    /// 由上往下
+    /// </summary>
+    public class UpToDown : IFillAviPic
+    {
+        public bool CreateFillPic(string[] FilePathstrs, System.Drawing.Image ButtomImage, System.Drawing.Image TopImage)
+        {
+            if (FilePathstrs.Length == 0)
+            {
+                return false;
+            }
+            try
+            {
+                //获取图片加入队列
+                Bitmap imgPhotoSave = (Bitmap)ButtomImage;
+                Bitmap imgPhotoRect = (Bitmap)TopImage;
+                int N_Corp = FilePathstrs.Length;
+                // This uses the same step and last-frame rule as DownToUp. Here the overlay strip
+                // is drawn first at the top, and the base slice goes under it.
+                int H_Pixel = ButtomImage.Height / N_Corp; //均分每一高度
+                int H_H_Pixel = 0;
+                for (int i = 0; i < FilePathstrs.Length; i++)
+                {
+                    H_H_Pixel += H_Pixel;
+                    if (i == FilePathstrs.Length - 1)
+                    {
+                        H_H_Pixel = imgPhotoSave.Height - 1;
+                    }
+                    //获取相应位置图片
+                    Rectangle rectSave = new Rectangle(0, H_H_Pixel, imgPhotoSave.Width, imgPhotoSave.Height - H_H_Pixel);
+                    PixelFormat pixelFormatSave = imgPhotoSave.PixelFormat;
+                    Bitmap bmpSave = imgPhotoSave.Clone(rectSave, pixelFormatSave);
+
+                    Rectangle rectTop = new Rectangle(0, TopImage.Height - H_H_Pixel, TopImage.Width, H_H_Pixel);
+                    PixelFormat pixelFormatTop = imgPhotoRect.PixelFormat;
+                    Bitmap bmpTop = imgPhotoRect.Clone(rectTop, pixelFormatTop);
+                    Bitmap bmp = new Bitmap(imgPhotoSave.Width, imgPhotoSave.Height);
+                    Graphics g = Graphics.FromImage(bmp);
+                    g.DrawImageUnscaled(bmpTop, 0, 0, imgPhotoSave.Width, imgPhotoSave.Height);
+                    g.DrawImageUnscaled(bmpSave, 0, bmpTop.Height);
+                    bmp.Save(FilePathstrs[i], ImageFormat.Jpeg);
+                }
+            }
+            catch
+            {
+                return false;
+            }
+
+            return true;
+        }
+    }
+    /// <summary>
+    /// 从右到左
+    /// </summary>
+    public class RightToLeft : IFillAviPic
+    {
+        public bool CreateFillPic(string[] FilePathstrs, System.Drawing.Image ButtomImage, System.Drawing.Image TopImage)
+        {
+            if (FilePathstrs.Length == 0)
+            {
+                return false;
+            }
+            try
+            {
+                //获取图片加入队列
+                Bitmap imgPhotoSave = (Bitmap)ButtomImage;
+                Bitmap imgPhotoRect = (Bitmap)TopImage;
+                int N_Corp = FilePathstrs.Length;
+                // The step is the width divided by the path count. The last frame is pinned to
+                // Width - 1, so the base slice is always at least one column wide.
+                int W_Pixel = ButtomImage.Width / N_Corp; //均分每一宽度
+                int W_H_Pixel = 0;
+                for (int i = 0; i < FilePathstrs.Length; i++)
+                {
+                    W_H_Pixel += W_Pixel;
+                    if (i == FilePathstrs.Length - 1)
+                    {
+                        W_H_Pixel = imgPhotoSave.Width - 1;
+                    }
+                    //获取相应位置图片
+                    Rectangle rectSave = new Rectangle(W_H_Pixel, 0, imgPhotoSave.Width - W_H_Pixel, imgPhotoSave.Height);
+                    PixelFormat pixelFormatSave = imgPhotoSave.PixelFormat;
+                    Bitmap bmpSave = imgPhotoSave.Clone(rectSave, pixelFormatSave);
+                    // The overlay's right strip, W_H_Pixel wide, is placed to the right of the
+                    // base slice.
+                    Rectangle rectTop = new Rectangle(imgPhotoRect.Width - W_H_Pixel, 0, W_H_Pixel, imgPhotoRect.Height);
+
+                    PixelFormat pixelFormatTop = imgPhotoRect.PixelFormat;
+                    Bitmap bmpTop = imgPhotoRect.Clone(rectTop, pixelFormatTop);
+
+                    Bitmap bmp = new Bitmap(imgPhotoSave.Width, imgPhotoSave.Height);
+                    Graphics g = Graphics.FromImage(bmp);
+                    g.DrawImageUnscaled(bmpSave, 0, 0, imgPhotoSave.Width, imgPhotoSave.Height);
+                    g.DrawImageUnscaled(bmpTop, bmpSave.Width, 0);
+                    bmp.Save(FilePathstrs[i], ImageFormat.Jpeg);
+                }
+            }
+            catch
+            {
+                return false;
+            }
+
+            return true;
+
+        }
+    }
+    /// <summary>
+    /// 清晰渐渐退去
+    /// </summary>
+    public class clarity : IFillAviPic
+    {
+        public bool CreateFillPic(string[] FilePathstrs, System.Drawing.Image ButtomImage, System.Drawing.Image TopImage)
+        {
+
+            if (FilePathstrs.Length == 0)
+            {
+                return false;
+            }
+            try
+            {
+                //获取图片加入队列
+                Bitmap imgPhotoSave = (Bitmap)ButtomImage;
+                Bitmap imgPhotoRect = (Bitmap)TopImage;
+
+                //图坎数量
+                for (int i = 0; i < FilePathstrs.Length; i++)
+                {
+
+                    float per = FilePathstrs.Length;
+                    float percent = 1f / per;
+                    // The overlay's alpha runs i / N, so the first frame shows only the base. The
+                    // last frame is forced to full opacity. With 4 paths the alphas are 0, 0.25,
+                    // 0.5, then 1.
+                    float percent_1 = percent * i;
+                    if (i == FilePathstrs.Length - 1)
+                    {
+                        percent_1 = 1.0f;
+                    }
+
+
+                    float[][] points = 
+					{
+						new float[] {1, 0, 0, 0, 0},
+						new float[] {0, 1, 0, 0, 0},
+						new float[] {0, 0, 1, 0, 0},
+						new float[] {0, 0, 0, percent_1, 0},
+						new float[] {0, 0, 0, 0, 1}
+					};
+                    ColorMatrix colorMatrix = new ColorMatrix(points);
+                    ImageAttributes imageAttributes = new ImageAttributes();
+                    imageAttributes.SetColorMatrix(colorMatrix, ColorMatrixFlag.Default, ColorAdjustType.Bitmap);
+                    // The base is rescaled to the overlay's size, so the overlay always covers the
+                    // whole frame.
+                    Bitmap bmp = new Bitmap(imgPhotoSave, imgPhotoRect.Width, imgPhotoRect.Height);
+                    Graphics g = Graphics.FromImage(bmp);
+                    g.DrawImage(imgPhotoRect, new Rectangle(0, 0, imgPhotoRect.Width, imgPhotoRect.Height), 0, 0, imgPhotoRect.Width, imgPhotoRect.Height, GraphicsUnit.Pixel, imageAttributes);
+                    bmp.Save(FilePathstrs[i], ImageFormat.Jpeg);
+                }
+            }
+            catch
+            {
+                return false;
+            }
+            return true;
+        }
+    }
+    /// <summary>
+    /// 从左到右
+    /// </summary>
+    public class LeftToRight : IFillAviPic
+    {
+        public bool CreateFillPic(string[] FilePathstrs, System.Drawing.Image ButtomImage, System.Drawing.Image TopImage)
+        {
+            if (FilePathstrs.Length == 0)
+            {
+                return false;
+            }
+            try
+            {
+                //获取图片加入队列
+                Bitmap imgPhotoSave = (Bitmap)ButtomImage;
+                Bitmap imgPhotoRect = (Bitmap)TopImage;
+
+                int N_Corp = FilePathstrs.Length;
+                int W_Pixel = ButtomImage.Width / N_Corp; //均分每一宽度
+                int W_H_Pixel = 0;
+                
+                Bitmap bmp = null;
+                for (int i = 0; i < FilePathstrs.Length; i++)
+                {
+                    W_H_Pixel += W_Pixel;
+                    if (i == FilePathstrs.Length - 1)
+                    {
+                        W_H_Pixel = imgPhotoSave.Width - 1;
+                    }
+                    //获取相应位置图片
+                    Rectangle rectSave = new Rectangle(W_H_Pixel, 0, imgPhotoSave.Width - W_H_Pixel, imgPhotoSave.Height);
+                    PixelFormat pixelFormatSave = imgPhotoSave.PixelFormat;
+                    Bitmap bmpSave = imgPhotoSave.Clone(rectSave, pixelFormatSave);
+                    // The overlay's right strip, W_H_Pixel wide, is drawn at the left, and the
+                    // base slice follows it.
+                    Rectangle rectTop = new Rectangle(imgPhotoRect.Width - W_H_Pixel, 0, W_H_Pixel, imgPhotoRect.Height);
+
+                    PixelFormat pixelFormatTop = imgPhotoRect.PixelFormat;
+                    Bitmap bmpTop = imgPhotoRect.Clone(rectTop, pixelFormatTop);
+
+                    bmp = new Bitmap(imgPhotoSave.Width, imgPhotoSave.Height);
+                    Graphics g = Graphics.FromImage(bmp);
+                    g.DrawImageUnscaled(bmpTop, 0, 0, imgPhotoSave.Width, imgPhotoSave.Height);
+                    g.DrawImageUnscaled(bmpSave, bmpTop.Width, 0);
+                    bmp.Save(FilePathstrs[i], ImageFormat.Jpeg);
+                }
+            }
+            catch
+            {
+                return false;
+            }
+
+            return true;
+
+        }
+    }
+    /// <summary>
+    /// 竖条画位置裁剪
+    /// </summary>
+    public class shutiao : IFillAviPic
+    {
+        public bool CreateFillPic(string[] FilePathstrs, System.Drawing.Image ButtomImage, System.Drawing.Image TopImage)
+        {
+            if (FilePathstrs.Length == 0)
+            {
+                return false;
+            }
+            try
+            {
+
+                Random random = new Random();
+                TextureBrush tb = new TextureBrush(TopImage);//传入底图
+                // The strips are painted straight onto the caller's base picture, so frames build
+                // up and the input image is changed.
+                Graphics g = Graphics.FromImage(ButtomImage);//传入需要填充的图片
+                //画面操作画电位置随机数队列获取
+                int[] w = GetRandomArray(TopImage.Width, 0, TopImage.Width - 1);
+                int t = 0;
+                for (int i = 0; i < FilePathstrs.Length; i++)
+                {
+
+                    // Each frame adds width / N columns. Since per * N is never more than the
+                    // width, t stays inside w. The leftover columns are never painted; with width
+                    // 643 and 4 paths, 3 columns stay as base.
+                    int per = TopImage.Width / FilePathstrs.Length;
+
+                    for (int j = 0; j < per; j++)
+                    {
+
+                        // This fills a one-pixel-wide, full-height strip at that column with the
+                        // overlay's pixels.
+                        g.FillRectangle(tb, w[t], 0, 1, TopImage.Height);
+
+                        t++;
+                    }
+                    ButtomImage.Save(FilePathstrs[i], ImageFormat.Jpeg);
+                }
+            }
+            catch
+            {
+                return false;
+            }
+            return true;
+        }
+        /// <summary>
+        /// 随机数画位置确定
+        /// </summary>
+        /// <param name="Number">队列数量</param>
+        /// <param name="minNum">最小范围</param>
+        /// <param name="maxNum">最大返回</param>
+        /// <returns></returns>
+        public int[] GetRandomArray(int Number, int minNum, int maxNum)
+        {
+            // Each slot gets a value from minNum to maxNum that is not already in the array; a
+            // repeated draw steps j back and tries again. When Number equals the range size, the
+            // result is a permutation of the range. When Number is larger than the range size, the
+            // loop cannot finish.
+            int j;
+            int[] b = new int[Number];
+            Random r = new Random();
+            for (j = 0; j < Number; j++)
+            {
+                // The upper bound of Random.Next is exclusive, hence the + 1 to include maxNum.
+                int i = r.Next(minNum, maxNum + 1);
+                int k;
+                for (k = 0; k < j; k++)
+                {
+
+                    if (b[k] == i)
+                    {
+                        break;
+                    }
+                }
+                if (j == k)
+                {
+                    b[j] = i;
+                }
+                else
+                {
+                    j--;
+                }
+            }
+            return b;
+        }
+    }
+}
