@@ -37,8 +37,8 @@ public class AviFillTests
         finally { Directory.Delete(dir, true); }
     }
 
-    static bool Near(Color expected, Color actual, int tolerance = 40) =>
-        Math.Abs(expected.R - actual.R) <= tolerance && Math.Abs(expected.G - actual.G) <= tolerance && Math.Abs(expected.B - actual.B) <= tolerance;
+    static bool Near(Color expected, Color actual) =>
+        Math.Abs(expected.R - actual.R) <= 40 && Math.Abs(expected.G - actual.G) <= 40 && Math.Abs(expected.B - actual.B) <= 40;
 
     static void Shows(Color expected, Bitmap frame, int x, int y) =>
         Assert.True(Near(expected, frame.GetPixel(x, y)), $"({x},{y}) is {frame.GetPixel(x, y)}, expected {expected}");
