@@ -47,6 +47,8 @@ namespace AviFill
                     // The circle is centred on the overlay's centre, so the overlay is expected to
                     // match the base in size.
                     g.FillEllipse(tb, X_Corp - R_0 / 2, Y_Corp - R_0 / 2, R_0, R_0);//填充圆形
+                    tb.Dispose();
+                    g.Dispose();
                     imgPhotoSave.Save(FilePathstrs[i], ImageFormat.Jpeg);
                 }
             }
@@ -102,7 +104,11 @@ namespace AviFill
                     Graphics g = Graphics.FromImage(bmp);
                     g.DrawImageUnscaled(bmpSave, 0, 0, imgPhotoSave.Width, imgPhotoSave.Height);
                     g.DrawImageUnscaled(bmpTop, 0, bmpSave.Height);
+                    g.Dispose();
+                    bmpSave.Dispose();
+                    bmpTop.Dispose();
                     bmp.Save(FilePathstrs[i], ImageFormat.Jpeg);
+                    bmp.Dispose();
 
                 }
             }
@@ -171,7 +177,11 @@ namespace AviFill
                     // The rotated bitmap is larger than the square, so it is centred on the base's
                     // midpoint using its own size.
                     g.DrawImage(bmp_JZ, X_tu1 - bmp_JZ.Width / 2, Y_tu1 - bmp_JZ.Height / 2, bmp_JZ.Width, bmp_JZ.Height);
+                    g.Dispose();
+                    bmp_zt.Dispose();
+                    bmp_JZ.Dispose();
                     imgPhotoSave_Copy.Save(FilePathstrs[i], ImageFormat.Jpeg);
+                    imgPhotoSave_Copy.Dispose();
                 }
             }
             catch
@@ -223,6 +233,8 @@ namespace AviFill
             g.DrawImageUnscaled(tmp, 0, 0);
             g.Dispose();
             tmp.Dispose();
+            path.Dispose();
+            mtrx.Dispose();
 
         
             return dst;
@@ -271,7 +283,11 @@ namespace AviFill
                     Graphics g = Graphics.FromImage(bmp);
                     g.DrawImageUnscaled(bmpTop, 0, 0, imgPhotoSave.Width, imgPhotoSave.Height);
                     g.DrawImageUnscaled(bmpSave, 0, bmpTop.Height);
+                    g.Dispose();
+                    bmpSave.Dispose();
+                    bmpTop.Dispose();
                     bmp.Save(FilePathstrs[i], ImageFormat.Jpeg);
+                    bmp.Dispose();
                 }
             }
             catch
@@ -325,7 +341,11 @@ namespace AviFill
                     Graphics g = Graphics.FromImage(bmp);
                     g.DrawImageUnscaled(bmpSave, 0, 0, imgPhotoSave.Width, imgPhotoSave.Height);
                     g.DrawImageUnscaled(bmpTop, bmpSave.Width, 0);
+                    g.Dispose();
+                    bmpSave.Dispose();
+                    bmpTop.Dispose();
                     bmp.Save(FilePathstrs[i], ImageFormat.Jpeg);
+                    bmp.Dispose();
                 }
             }
             catch
@@ -387,7 +407,10 @@ namespace AviFill
                     Bitmap bmp = new Bitmap(imgPhotoSave, imgPhotoRect.Width, imgPhotoRect.Height);
                     Graphics g = Graphics.FromImage(bmp);
                     g.DrawImage(imgPhotoRect, new Rectangle(0, 0, imgPhotoRect.Width, imgPhotoRect.Height), 0, 0, imgPhotoRect.Width, imgPhotoRect.Height, GraphicsUnit.Pixel, imageAttributes);
+                    g.Dispose();
+                    imageAttributes.Dispose();
                     bmp.Save(FilePathstrs[i], ImageFormat.Jpeg);
+                    bmp.Dispose();
                 }
             }
             catch
@@ -441,7 +464,11 @@ namespace AviFill
                     Graphics g = Graphics.FromImage(bmp);
                     g.DrawImageUnscaled(bmpTop, 0, 0, imgPhotoSave.Width, imgPhotoSave.Height);
                     g.DrawImageUnscaled(bmpSave, bmpTop.Width, 0);
+                    g.Dispose();
+                    bmpSave.Dispose();
+                    bmpTop.Dispose();
                     bmp.Save(FilePathstrs[i], ImageFormat.Jpeg);
+                    bmp.Dispose();
                 }
             }
             catch
@@ -494,6 +521,8 @@ namespace AviFill
                     }
                     ButtomImage.Save(FilePathstrs[i], ImageFormat.Jpeg);
                 }
+                g.Dispose();
+                tb.Dispose();
             }
             catch
             {
