@@ -33,11 +33,15 @@ namespace AviFill
                 int R_0 = 0;
                 //图坎数量
                 int N_Corp = FilePathstrs.Length;
+                //对角线
+                int D_Corp = (int)Math.Ceiling(Math.Sqrt((double)imgPhotoRect.Width * imgPhotoRect.Width + (double)imgPhotoRect.Height * imgPhotoRect.Height));
                 for (int i = 0; i < FilePathstrs.Length; i++)
                 {
-                    // The diameter grows by 1000 / N per frame with integer division, no matter
-                    // the picture size. With 4 paths it is 250, 500, 750, then 1000 pixels.
-                    R_0 += 1000 / N_Corp; //半径内敛 
+                    // The diameter grows by 1000 / N per frame with integer division, or by the
+                    // picture's diagonal / N rounded up when that is larger, so the last circle
+                    // covers the whole picture. With 4 paths and a diagonal of at most 1000 pixels
+                    // it is 250, 500, 750, then 1000 pixels.
+                    R_0 += Math.Max(1000 / N_Corp, (D_Corp + N_Corp - 1) / N_Corp); //半径内敛 
                     // Drawing goes straight onto the base picture, so each frame keeps the earlier
                     // circles and the caller's base image is changed.
                     Graphics g = Graphics.FromImage(imgPhotoSave);

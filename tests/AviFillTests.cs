@@ -14,9 +14,9 @@ public class AviFillTests
     static readonly Type[] Effects = { typeof(circularity), typeof(DownToUp), typeof(circumgyrate), typeof(UpToDown),
         typeof(RightToLeft), typeof(clarity), typeof(LeftToRight), typeof(shutiao) };
 
-    static Bitmap Solid(Color c)
+    static Bitmap Solid(Color c, int width = W, int height = H)
     {
-        var bmp = new Bitmap(W, H, PixelFormat.Format32bppArgb);
+        var bmp = new Bitmap(width, height, PixelFormat.Format32bppArgb);
         using (var g = Graphics.FromImage(bmp)) g.Clear(c);
         return bmp;
     }
@@ -24,14 +24,14 @@ public class AviFillTests
     static IFillAviPic Effect(Type type) => (IFillAviPic)Activator.CreateInstance(type);
 
     // Runs the effect as a host does and reads the frames back from a temporary folder.
-    static Bitmap[] Frames(Type type, int count)
+    static Bitmap[] Frames(Type type, int count, int width = W, int height = H)
     {
         string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
         Directory.CreateDirectory(dir);
         try
         {
             string[] paths = Enumerable.Range(0, count).Select(i => Path.Combine(dir, i + ".jpg")).ToArray();
-            Assert.True(Effect(type).CreateFillPic(paths, Solid(Base), Solid(Top)));
+            Assert.True(Effect(type).CreateFillPic(paths, Solid(Base, width, height), Solid(Top, width, height)));
             return paths.Select(p => { using (var img = Image.FromFile(p)) return new Bitmap(img); }).ToArray();
         }
         finally { Directory.Delete(dir, true); }
@@ -57,6 +57,14 @@ public class AviFillTests
         Shows(Base, frames[0], baseX, baseY);
         Shows(Top, frames[3], W / 2, H / 2);
         Shows(Top, frames[3], baseX, baseY);
+    }
+
+    [Fact]
+    public void CircularityCoversTheCornersOfAPictureWhoseDiagonalExceeds1000Pixels()
+    {
+        Bitmap last = Frames(typeof(circularity), 4, 1000, 600)[3];
+        Shows(Top, last, 0, 0);
+        Shows(Top, last, 999, 599);
     }
 
     [Fact]
