@@ -24,17 +24,17 @@ namespace AviFill
             try
             {
                 //获取图片加队列
-                Bitmap imgPhotoSave = (Bitmap)ButtomImage;
-                Bitmap imgPhotoRect = (Bitmap)TopImage;
+                Bitmap imgPhotoBottom = (Bitmap)ButtomImage;
+                Bitmap imgPhotoTop = (Bitmap)TopImage;
                 //宽带
-                int X_Corp = imgPhotoRect.Width / 2;
+                int X_Corp = imgPhotoTop.Width / 2;
                 //高带
-                int Y_Corp = imgPhotoRect.Height / 2;
+                int Y_Corp = imgPhotoTop.Height / 2;
                 int R_0 = 0;
                 //图坎数量
                 int N_Corp = FilePathstrs.Length;
                 //对角线
-                int D_Corp = (int)Math.Ceiling(Math.Sqrt((double)imgPhotoRect.Width * imgPhotoRect.Width + (double)imgPhotoRect.Height * imgPhotoRect.Height));
+                int D_Corp = (int)Math.Ceiling(Math.Sqrt((double)imgPhotoTop.Width * imgPhotoTop.Width + (double)imgPhotoTop.Height * imgPhotoTop.Height));
                 for (int i = 0; i < FilePathstrs.Length; i++)
                 {
                     // The diameter grows by 1000 / N per frame with integer division, or by the
@@ -44,16 +44,16 @@ namespace AviFill
                     R_0 += Math.Max(1000 / N_Corp, (D_Corp + N_Corp - 1) / N_Corp); //半径内敛 
                     // Drawing goes straight onto the base picture, so each frame keeps the earlier
                     // circles and the caller's base image is changed.
-                    Graphics g = Graphics.FromImage(imgPhotoSave);
+                    Graphics g = Graphics.FromImage(imgPhotoBottom);
                     // The texture is tiled from the origin, so the part shown inside the circle is
                     // the overlay at its own pixel positions, not a shifted copy.
-                    TextureBrush tb = new TextureBrush(imgPhotoRect);//使用画刷等间隔裁减图片
+                    TextureBrush tb = new TextureBrush(imgPhotoTop);//使用画刷等间隔裁减图片
                     // The circle is centred on the overlay's centre, so the overlay is expected to
                     // match the base in size.
                     g.FillEllipse(tb, X_Corp - R_0 / 2, Y_Corp - R_0 / 2, R_0, R_0);//填充圆形
                     tb.Dispose();
                     g.Dispose();
-                    imgPhotoSave.Save(FilePathstrs[i], ImageFormat.Jpeg);
+                    imgPhotoBottom.Save(FilePathstrs[i], ImageFormat.Jpeg);
                 }
             }
             catch
@@ -77,8 +77,8 @@ namespace AviFill
             try
             {
                 //获取图片加入队列
-                Bitmap imgPhotoSave = (Bitmap)ButtomImage;
-                Bitmap imgPhotoRect = (Bitmap)TopImage;
+                Bitmap imgPhotoBottom = (Bitmap)ButtomImage;
+                Bitmap imgPhotoTop = (Bitmap)TopImage;
                 int N_Corp = FilePathstrs.Length;
                 // The wipe step is the height divided by the path count. With height 480 and 4
                 // paths, the cut rows are 120, 240, 360, then 479.
@@ -92,24 +92,24 @@ namespace AviFill
                     // least one row high.
                     if (i == FilePathstrs.Length - 1)
                     {
-                        H_H_Pixel = imgPhotoSave.Height - 1;
+                        H_H_Pixel = imgPhotoBottom.Height - 1;
                     }
                     //获取相应位置图片
-                    Rectangle rectSave = new Rectangle(0, H_H_Pixel, imgPhotoSave.Width, imgPhotoSave.Height - H_H_Pixel);
-                    PixelFormat pixelFormatSave = imgPhotoSave.PixelFormat;
-                    Bitmap bmpSave = imgPhotoSave.Clone(rectSave, pixelFormatSave);
+                    Rectangle rectBottom = new Rectangle(0, H_H_Pixel, imgPhotoBottom.Width, imgPhotoBottom.Height - H_H_Pixel);
+                    PixelFormat pixelFormatBottom = imgPhotoBottom.PixelFormat;
+                    Bitmap bmpBottom = imgPhotoBottom.Clone(rectBottom, pixelFormatBottom);
 
                     // The overlay is cropped with its own height while the base offset is used, so
                     // both pictures are expected to be the same size.
                     Rectangle rectTop = new Rectangle(0, TopImage.Height - H_H_Pixel, TopImage.Width, H_H_Pixel);
-                    PixelFormat pixelFormatTop = imgPhotoRect.PixelFormat;
-                    Bitmap bmpTop = imgPhotoRect.Clone(rectTop, pixelFormatTop);
-                    Bitmap bmp = new Bitmap(imgPhotoSave.Width, imgPhotoSave.Height);
+                    PixelFormat pixelFormatTop = imgPhotoTop.PixelFormat;
+                    Bitmap bmpTop = imgPhotoTop.Clone(rectTop, pixelFormatTop);
+                    Bitmap bmp = new Bitmap(imgPhotoBottom.Width, imgPhotoBottom.Height);
                     Graphics g = Graphics.FromImage(bmp);
-                    g.DrawImageUnscaled(bmpSave, 0, 0, imgPhotoSave.Width, imgPhotoSave.Height);
-                    g.DrawImageUnscaled(bmpTop, 0, bmpSave.Height);
+                    g.DrawImageUnscaled(bmpBottom, 0, 0, imgPhotoBottom.Width, imgPhotoBottom.Height);
+                    g.DrawImageUnscaled(bmpTop, 0, bmpBottom.Height);
                     g.Dispose();
-                    bmpSave.Dispose();
+                    bmpBottom.Dispose();
                     bmpTop.Dispose();
                     bmp.Save(FilePathstrs[i], ImageFormat.Jpeg);
                     bmp.Dispose();
@@ -146,8 +146,8 @@ namespace AviFill
             try
             {
                 //获取图片加入队列
-                Bitmap imgPhotoSave = (Bitmap)ButtomImage;
-                Bitmap imgPhotoRect = (Bitmap)TopImage;
+                Bitmap imgPhotoBottom = (Bitmap)ButtomImage;
+                Bitmap imgPhotoTop = (Bitmap)TopImage;
 
                 //旋转角度
                 float Angle_XZ = 0;
@@ -155,7 +155,7 @@ namespace AviFill
                 for (int i = 0; i < FilePathstrs.Length; i++)
                 {
                     //获取图片副本
-                    Bitmap imgPhotoSave_Copy = new Bitmap(imgPhotoSave, imgPhotoSave.Width, imgPhotoSave.Height);
+                    Bitmap imgPhotoBottomCopy = new Bitmap(imgPhotoBottom, imgPhotoBottom.Width, imgPhotoBottom.Height);
                     // Frames do not pile up because each one starts from a fresh copy of the base.
                     // The angle step is 360 / N as a float. With 4 paths the angles are 90, 180,
                     // 270, then 360.
@@ -171,21 +171,21 @@ namespace AviFill
                     Wide_sjt += Per_Wide;
                     Angle_XZ += XZ_JD;
                     //裁取一定大小图片
-                    Bitmap bmp_zt = new Bitmap(imgPhotoRect, Wide_sjt, Wide_sjt);
+                    Bitmap bmp_zt = new Bitmap(imgPhotoTop, Wide_sjt, Wide_sjt);
                     //设置透明度
                     Color color = System.Drawing.Color.FromArgb(0, 0, 0, 0);
                    //旋转图片
                     Bitmap bmp_JZ = KiRotate(bmp_zt, Angle_XZ, color);
                     //绘图
-                    Graphics g = Graphics.FromImage(imgPhotoSave_Copy);
+                    Graphics g = Graphics.FromImage(imgPhotoBottomCopy);
                     // The rotated bitmap is larger than the square, so it is centred on the base's
                     // midpoint using its own size.
                     g.DrawImage(bmp_JZ, X_tu1 - bmp_JZ.Width / 2, Y_tu1 - bmp_JZ.Height / 2, bmp_JZ.Width, bmp_JZ.Height);
                     g.Dispose();
                     bmp_zt.Dispose();
                     bmp_JZ.Dispose();
-                    imgPhotoSave_Copy.Save(FilePathstrs[i], ImageFormat.Jpeg);
-                    imgPhotoSave_Copy.Dispose();
+                    imgPhotoBottomCopy.Save(FilePathstrs[i], ImageFormat.Jpeg);
+                    imgPhotoBottomCopy.Dispose();
                 }
             }
             catch
@@ -261,8 +261,8 @@ namespace AviFill
             try
             {
                 //获取图片加入队列
-                Bitmap imgPhotoSave = (Bitmap)ButtomImage;
-                Bitmap imgPhotoRect = (Bitmap)TopImage;
+                Bitmap imgPhotoBottom = (Bitmap)ButtomImage;
+                Bitmap imgPhotoTop = (Bitmap)TopImage;
                 int N_Corp = FilePathstrs.Length;
                 // This uses the same step and last-frame rule as DownToUp. Here the overlay strip
                 // is drawn first at the top, and the base slice goes under it.
@@ -273,22 +273,22 @@ namespace AviFill
                     H_H_Pixel += H_Pixel;
                     if (i == FilePathstrs.Length - 1)
                     {
-                        H_H_Pixel = imgPhotoSave.Height - 1;
+                        H_H_Pixel = imgPhotoBottom.Height - 1;
                     }
                     //获取相应位置图片
-                    Rectangle rectSave = new Rectangle(0, H_H_Pixel, imgPhotoSave.Width, imgPhotoSave.Height - H_H_Pixel);
-                    PixelFormat pixelFormatSave = imgPhotoSave.PixelFormat;
-                    Bitmap bmpSave = imgPhotoSave.Clone(rectSave, pixelFormatSave);
+                    Rectangle rectBottom = new Rectangle(0, H_H_Pixel, imgPhotoBottom.Width, imgPhotoBottom.Height - H_H_Pixel);
+                    PixelFormat pixelFormatBottom = imgPhotoBottom.PixelFormat;
+                    Bitmap bmpBottom = imgPhotoBottom.Clone(rectBottom, pixelFormatBottom);
 
                     Rectangle rectTop = new Rectangle(0, TopImage.Height - H_H_Pixel, TopImage.Width, H_H_Pixel);
-                    PixelFormat pixelFormatTop = imgPhotoRect.PixelFormat;
-                    Bitmap bmpTop = imgPhotoRect.Clone(rectTop, pixelFormatTop);
-                    Bitmap bmp = new Bitmap(imgPhotoSave.Width, imgPhotoSave.Height);
+                    PixelFormat pixelFormatTop = imgPhotoTop.PixelFormat;
+                    Bitmap bmpTop = imgPhotoTop.Clone(rectTop, pixelFormatTop);
+                    Bitmap bmp = new Bitmap(imgPhotoBottom.Width, imgPhotoBottom.Height);
                     Graphics g = Graphics.FromImage(bmp);
-                    g.DrawImageUnscaled(bmpTop, 0, 0, imgPhotoSave.Width, imgPhotoSave.Height);
-                    g.DrawImageUnscaled(bmpSave, 0, bmpTop.Height);
+                    g.DrawImageUnscaled(bmpTop, 0, 0, imgPhotoBottom.Width, imgPhotoBottom.Height);
+                    g.DrawImageUnscaled(bmpBottom, 0, bmpTop.Height);
                     g.Dispose();
-                    bmpSave.Dispose();
+                    bmpBottom.Dispose();
                     bmpTop.Dispose();
                     bmp.Save(FilePathstrs[i], ImageFormat.Jpeg);
                     bmp.Dispose();
@@ -316,8 +316,8 @@ namespace AviFill
             try
             {
                 //获取图片加入队列
-                Bitmap imgPhotoSave = (Bitmap)ButtomImage;
-                Bitmap imgPhotoRect = (Bitmap)TopImage;
+                Bitmap imgPhotoBottom = (Bitmap)ButtomImage;
+                Bitmap imgPhotoTop = (Bitmap)TopImage;
                 int N_Corp = FilePathstrs.Length;
                 // The step is the width divided by the path count. The last frame is pinned to
                 // Width - 1, so the base slice is always at least one column wide.
@@ -328,25 +328,25 @@ namespace AviFill
                     W_H_Pixel += W_Pixel;
                     if (i == FilePathstrs.Length - 1)
                     {
-                        W_H_Pixel = imgPhotoSave.Width - 1;
+                        W_H_Pixel = imgPhotoBottom.Width - 1;
                     }
                     //获取相应位置图片
-                    Rectangle rectSave = new Rectangle(W_H_Pixel, 0, imgPhotoSave.Width - W_H_Pixel, imgPhotoSave.Height);
-                    PixelFormat pixelFormatSave = imgPhotoSave.PixelFormat;
-                    Bitmap bmpSave = imgPhotoSave.Clone(rectSave, pixelFormatSave);
+                    Rectangle rectBottom = new Rectangle(W_H_Pixel, 0, imgPhotoBottom.Width - W_H_Pixel, imgPhotoBottom.Height);
+                    PixelFormat pixelFormatBottom = imgPhotoBottom.PixelFormat;
+                    Bitmap bmpBottom = imgPhotoBottom.Clone(rectBottom, pixelFormatBottom);
                     // The overlay's right strip, W_H_Pixel wide, is placed to the right of the
                     // base slice.
-                    Rectangle rectTop = new Rectangle(imgPhotoRect.Width - W_H_Pixel, 0, W_H_Pixel, imgPhotoRect.Height);
+                    Rectangle rectTop = new Rectangle(imgPhotoTop.Width - W_H_Pixel, 0, W_H_Pixel, imgPhotoTop.Height);
 
-                    PixelFormat pixelFormatTop = imgPhotoRect.PixelFormat;
-                    Bitmap bmpTop = imgPhotoRect.Clone(rectTop, pixelFormatTop);
+                    PixelFormat pixelFormatTop = imgPhotoTop.PixelFormat;
+                    Bitmap bmpTop = imgPhotoTop.Clone(rectTop, pixelFormatTop);
 
-                    Bitmap bmp = new Bitmap(imgPhotoSave.Width, imgPhotoSave.Height);
+                    Bitmap bmp = new Bitmap(imgPhotoBottom.Width, imgPhotoBottom.Height);
                     Graphics g = Graphics.FromImage(bmp);
-                    g.DrawImageUnscaled(bmpSave, 0, 0, imgPhotoSave.Width, imgPhotoSave.Height);
-                    g.DrawImageUnscaled(bmpTop, bmpSave.Width, 0);
+                    g.DrawImageUnscaled(bmpBottom, 0, 0, imgPhotoBottom.Width, imgPhotoBottom.Height);
+                    g.DrawImageUnscaled(bmpTop, bmpBottom.Width, 0);
                     g.Dispose();
-                    bmpSave.Dispose();
+                    bmpBottom.Dispose();
                     bmpTop.Dispose();
                     bmp.Save(FilePathstrs[i], ImageFormat.Jpeg);
                     bmp.Dispose();
@@ -376,8 +376,8 @@ namespace AviFill
             try
             {
                 //获取图片加入队列
-                Bitmap imgPhotoSave = (Bitmap)ButtomImage;
-                Bitmap imgPhotoRect = (Bitmap)TopImage;
+                Bitmap imgPhotoBottom = (Bitmap)ButtomImage;
+                Bitmap imgPhotoTop = (Bitmap)TopImage;
 
                 //图坎数量
                 for (int i = 0; i < FilePathstrs.Length; i++)
@@ -408,9 +408,9 @@ namespace AviFill
                     imageAttributes.SetColorMatrix(colorMatrix, ColorMatrixFlag.Default, ColorAdjustType.Bitmap);
                     // The base is rescaled to the overlay's size, so the overlay always covers the
                     // whole frame.
-                    Bitmap bmp = new Bitmap(imgPhotoSave, imgPhotoRect.Width, imgPhotoRect.Height);
+                    Bitmap bmp = new Bitmap(imgPhotoBottom, imgPhotoTop.Width, imgPhotoTop.Height);
                     Graphics g = Graphics.FromImage(bmp);
-                    g.DrawImage(imgPhotoRect, new Rectangle(0, 0, imgPhotoRect.Width, imgPhotoRect.Height), 0, 0, imgPhotoRect.Width, imgPhotoRect.Height, GraphicsUnit.Pixel, imageAttributes);
+                    g.DrawImage(imgPhotoTop, new Rectangle(0, 0, imgPhotoTop.Width, imgPhotoTop.Height), 0, 0, imgPhotoTop.Width, imgPhotoTop.Height, GraphicsUnit.Pixel, imageAttributes);
                     g.Dispose();
                     imageAttributes.Dispose();
                     bmp.Save(FilePathstrs[i], ImageFormat.Jpeg);
@@ -438,8 +438,8 @@ namespace AviFill
             try
             {
                 //获取图片加入队列
-                Bitmap imgPhotoSave = (Bitmap)ButtomImage;
-                Bitmap imgPhotoRect = (Bitmap)TopImage;
+                Bitmap imgPhotoBottom = (Bitmap)ButtomImage;
+                Bitmap imgPhotoTop = (Bitmap)TopImage;
 
                 int N_Corp = FilePathstrs.Length;
                 int W_Pixel = ButtomImage.Width / N_Corp; //均分每一宽度
@@ -451,25 +451,25 @@ namespace AviFill
                     W_H_Pixel += W_Pixel;
                     if (i == FilePathstrs.Length - 1)
                     {
-                        W_H_Pixel = imgPhotoSave.Width - 1;
+                        W_H_Pixel = imgPhotoBottom.Width - 1;
                     }
                     //获取相应位置图片
-                    Rectangle rectSave = new Rectangle(W_H_Pixel, 0, imgPhotoSave.Width - W_H_Pixel, imgPhotoSave.Height);
-                    PixelFormat pixelFormatSave = imgPhotoSave.PixelFormat;
-                    Bitmap bmpSave = imgPhotoSave.Clone(rectSave, pixelFormatSave);
+                    Rectangle rectBottom = new Rectangle(W_H_Pixel, 0, imgPhotoBottom.Width - W_H_Pixel, imgPhotoBottom.Height);
+                    PixelFormat pixelFormatBottom = imgPhotoBottom.PixelFormat;
+                    Bitmap bmpBottom = imgPhotoBottom.Clone(rectBottom, pixelFormatBottom);
                     // The overlay's right strip, W_H_Pixel wide, is drawn at the left, and the
                     // base slice follows it.
-                    Rectangle rectTop = new Rectangle(imgPhotoRect.Width - W_H_Pixel, 0, W_H_Pixel, imgPhotoRect.Height);
+                    Rectangle rectTop = new Rectangle(imgPhotoTop.Width - W_H_Pixel, 0, W_H_Pixel, imgPhotoTop.Height);
 
-                    PixelFormat pixelFormatTop = imgPhotoRect.PixelFormat;
-                    Bitmap bmpTop = imgPhotoRect.Clone(rectTop, pixelFormatTop);
+                    PixelFormat pixelFormatTop = imgPhotoTop.PixelFormat;
+                    Bitmap bmpTop = imgPhotoTop.Clone(rectTop, pixelFormatTop);
 
-                    bmp = new Bitmap(imgPhotoSave.Width, imgPhotoSave.Height);
+                    bmp = new Bitmap(imgPhotoBottom.Width, imgPhotoBottom.Height);
                     Graphics g = Graphics.FromImage(bmp);
-                    g.DrawImageUnscaled(bmpTop, 0, 0, imgPhotoSave.Width, imgPhotoSave.Height);
-                    g.DrawImageUnscaled(bmpSave, bmpTop.Width, 0);
+                    g.DrawImageUnscaled(bmpTop, 0, 0, imgPhotoBottom.Width, imgPhotoBottom.Height);
+                    g.DrawImageUnscaled(bmpBottom, bmpTop.Width, 0);
                     g.Dispose();
-                    bmpSave.Dispose();
+                    bmpBottom.Dispose();
                     bmpTop.Dispose();
                     bmp.Save(FilePathstrs[i], ImageFormat.Jpeg);
                     bmp.Dispose();
