@@ -32,7 +32,7 @@ namespace AviFill
                 int Y_Corp = imgPhotoTop.Height / 2;
                 int R_0 = 0;
                 //图坎数量
-                int N_Corp = FilePathstrs.Length;
+                int frameCount = FilePathstrs.Length;
                 //对角线
                 int D_Corp = (int)Math.Ceiling(Math.Sqrt((double)imgPhotoTop.Width * imgPhotoTop.Width + (double)imgPhotoTop.Height * imgPhotoTop.Height));
                 for (int i = 0; i < FilePathstrs.Length; i++)
@@ -41,7 +41,7 @@ namespace AviFill
                     // picture's diagonal / N rounded up when that is larger, so the last circle
                     // covers the whole picture. With 4 paths and a diagonal of at most 1000 pixels
                     // it is 250, 500, 750, then 1000 pixels.
-                    R_0 += Math.Max(1000 / N_Corp, (D_Corp + N_Corp - 1) / N_Corp); //半径内敛 
+                    R_0 += Math.Max(1000 / frameCount, (D_Corp + frameCount - 1) / frameCount); //半径内敛 
                     // Drawing goes straight onto the base picture, so each frame keeps the earlier
                     // circles and the caller's base image is changed.
                     Graphics g = Graphics.FromImage(imgPhotoBottom);
@@ -79,29 +79,29 @@ namespace AviFill
                 //获取图片加入队列
                 Bitmap imgPhotoBottom = (Bitmap)ButtomImage;
                 Bitmap imgPhotoTop = (Bitmap)TopImage;
-                int N_Corp = FilePathstrs.Length;
+                int frameCount = FilePathstrs.Length;
                 // The wipe step is the height divided by the path count. With height 480 and 4
                 // paths, the cut rows are 120, 240, 360, then 479.
-                int H_Pixel = ButtomImage.Height / N_Corp; //均分每一高度
-                int H_H_Pixel = 0;
+                int stepHeight = ButtomImage.Height / frameCount; //均分每一高度
+                int coveredHeight = 0;
                 for (int i = 0; i < FilePathstrs.Length; i++)
                 {
-                    H_H_Pixel += H_Pixel;
+                    coveredHeight += stepHeight;
                     // The last frame is pinned to Height - 1 instead of the summed steps. This
                     // covers the rows lost to integer division, and it keeps the base slice at
                     // least one row high.
                     if (i == FilePathstrs.Length - 1)
                     {
-                        H_H_Pixel = imgPhotoBottom.Height - 1;
+                        coveredHeight = imgPhotoBottom.Height - 1;
                     }
                     //获取相应位置图片
-                    Rectangle rectBottom = new Rectangle(0, H_H_Pixel, imgPhotoBottom.Width, imgPhotoBottom.Height - H_H_Pixel);
+                    Rectangle rectBottom = new Rectangle(0, coveredHeight, imgPhotoBottom.Width, imgPhotoBottom.Height - coveredHeight);
                     PixelFormat pixelFormatBottom = imgPhotoBottom.PixelFormat;
                     Bitmap bmpBottom = imgPhotoBottom.Clone(rectBottom, pixelFormatBottom);
 
                     // The overlay is cropped with its own height while the base offset is used, so
                     // both pictures are expected to be the same size.
-                    Rectangle rectTop = new Rectangle(0, TopImage.Height - H_H_Pixel, TopImage.Width, H_H_Pixel);
+                    Rectangle rectTop = new Rectangle(0, TopImage.Height - coveredHeight, TopImage.Width, coveredHeight);
                     PixelFormat pixelFormatTop = imgPhotoTop.PixelFormat;
                     Bitmap bmpTop = imgPhotoTop.Clone(rectTop, pixelFormatTop);
                     Bitmap bmp = new Bitmap(imgPhotoBottom.Width, imgPhotoBottom.Height);
@@ -159,9 +159,9 @@ namespace AviFill
                     // Frames do not pile up because each one starts from a fresh copy of the base.
                     // The angle step is 360 / N as a float. With 4 paths the angles are 90, 180,
                     // 270, then 360.
-                    float N_Corp = FilePathstrs.Length;
+                    float frameCount = FilePathstrs.Length;
                     //旋转角度计算
-                    float XZ_JD = 360 / N_Corp;
+                    float XZ_JD = 360 / frameCount;
                     //宽带
                     int Per_Wide = Wide_tu / FilePathstrs.Length;
                     //高带
@@ -263,24 +263,24 @@ namespace AviFill
                 //获取图片加入队列
                 Bitmap imgPhotoBottom = (Bitmap)ButtomImage;
                 Bitmap imgPhotoTop = (Bitmap)TopImage;
-                int N_Corp = FilePathstrs.Length;
+                int frameCount = FilePathstrs.Length;
                 // This uses the same step and last-frame rule as DownToUp. Here the overlay strip
                 // is drawn first at the top, and the base slice goes under it.
-                int H_Pixel = ButtomImage.Height / N_Corp; //均分每一高度
-                int H_H_Pixel = 0;
+                int stepHeight = ButtomImage.Height / frameCount; //均分每一高度
+                int coveredHeight = 0;
                 for (int i = 0; i < FilePathstrs.Length; i++)
                 {
-                    H_H_Pixel += H_Pixel;
+                    coveredHeight += stepHeight;
                     if (i == FilePathstrs.Length - 1)
                     {
-                        H_H_Pixel = imgPhotoBottom.Height - 1;
+                        coveredHeight = imgPhotoBottom.Height - 1;
                     }
                     //获取相应位置图片
-                    Rectangle rectBottom = new Rectangle(0, H_H_Pixel, imgPhotoBottom.Width, imgPhotoBottom.Height - H_H_Pixel);
+                    Rectangle rectBottom = new Rectangle(0, coveredHeight, imgPhotoBottom.Width, imgPhotoBottom.Height - coveredHeight);
                     PixelFormat pixelFormatBottom = imgPhotoBottom.PixelFormat;
                     Bitmap bmpBottom = imgPhotoBottom.Clone(rectBottom, pixelFormatBottom);
 
-                    Rectangle rectTop = new Rectangle(0, TopImage.Height - H_H_Pixel, TopImage.Width, H_H_Pixel);
+                    Rectangle rectTop = new Rectangle(0, TopImage.Height - coveredHeight, TopImage.Width, coveredHeight);
                     PixelFormat pixelFormatTop = imgPhotoTop.PixelFormat;
                     Bitmap bmpTop = imgPhotoTop.Clone(rectTop, pixelFormatTop);
                     Bitmap bmp = new Bitmap(imgPhotoBottom.Width, imgPhotoBottom.Height);
@@ -318,25 +318,25 @@ namespace AviFill
                 //获取图片加入队列
                 Bitmap imgPhotoBottom = (Bitmap)ButtomImage;
                 Bitmap imgPhotoTop = (Bitmap)TopImage;
-                int N_Corp = FilePathstrs.Length;
+                int frameCount = FilePathstrs.Length;
                 // The step is the width divided by the path count. The last frame is pinned to
                 // Width - 1, so the base slice is always at least one column wide.
-                int W_Pixel = ButtomImage.Width / N_Corp; //均分每一宽度
-                int W_H_Pixel = 0;
+                int stepWidth = ButtomImage.Width / frameCount; //均分每一宽度
+                int coveredWidth = 0;
                 for (int i = 0; i < FilePathstrs.Length; i++)
                 {
-                    W_H_Pixel += W_Pixel;
+                    coveredWidth += stepWidth;
                     if (i == FilePathstrs.Length - 1)
                     {
-                        W_H_Pixel = imgPhotoBottom.Width - 1;
+                        coveredWidth = imgPhotoBottom.Width - 1;
                     }
                     //获取相应位置图片
-                    Rectangle rectBottom = new Rectangle(W_H_Pixel, 0, imgPhotoBottom.Width - W_H_Pixel, imgPhotoBottom.Height);
+                    Rectangle rectBottom = new Rectangle(coveredWidth, 0, imgPhotoBottom.Width - coveredWidth, imgPhotoBottom.Height);
                     PixelFormat pixelFormatBottom = imgPhotoBottom.PixelFormat;
                     Bitmap bmpBottom = imgPhotoBottom.Clone(rectBottom, pixelFormatBottom);
-                    // The overlay's right strip, W_H_Pixel wide, is placed to the right of the
+                    // The overlay's right strip, coveredWidth wide, is placed to the right of the
                     // base slice.
-                    Rectangle rectTop = new Rectangle(imgPhotoTop.Width - W_H_Pixel, 0, W_H_Pixel, imgPhotoTop.Height);
+                    Rectangle rectTop = new Rectangle(imgPhotoTop.Width - coveredWidth, 0, coveredWidth, imgPhotoTop.Height);
 
                     PixelFormat pixelFormatTop = imgPhotoTop.PixelFormat;
                     Bitmap bmpTop = imgPhotoTop.Clone(rectTop, pixelFormatTop);
@@ -441,25 +441,25 @@ namespace AviFill
                 Bitmap imgPhotoBottom = (Bitmap)ButtomImage;
                 Bitmap imgPhotoTop = (Bitmap)TopImage;
 
-                int N_Corp = FilePathstrs.Length;
-                int W_Pixel = ButtomImage.Width / N_Corp; //均分每一宽度
-                int W_H_Pixel = 0;
+                int frameCount = FilePathstrs.Length;
+                int stepWidth = ButtomImage.Width / frameCount; //均分每一宽度
+                int coveredWidth = 0;
                 
                 Bitmap bmp = null;
                 for (int i = 0; i < FilePathstrs.Length; i++)
                 {
-                    W_H_Pixel += W_Pixel;
+                    coveredWidth += stepWidth;
                     if (i == FilePathstrs.Length - 1)
                     {
-                        W_H_Pixel = imgPhotoBottom.Width - 1;
+                        coveredWidth = imgPhotoBottom.Width - 1;
                     }
                     //获取相应位置图片
-                    Rectangle rectBottom = new Rectangle(W_H_Pixel, 0, imgPhotoBottom.Width - W_H_Pixel, imgPhotoBottom.Height);
+                    Rectangle rectBottom = new Rectangle(coveredWidth, 0, imgPhotoBottom.Width - coveredWidth, imgPhotoBottom.Height);
                     PixelFormat pixelFormatBottom = imgPhotoBottom.PixelFormat;
                     Bitmap bmpBottom = imgPhotoBottom.Clone(rectBottom, pixelFormatBottom);
-                    // The overlay's right strip, W_H_Pixel wide, is drawn at the left, and the
+                    // The overlay's right strip, coveredWidth wide, is drawn at the left, and the
                     // base slice follows it.
-                    Rectangle rectTop = new Rectangle(imgPhotoTop.Width - W_H_Pixel, 0, W_H_Pixel, imgPhotoTop.Height);
+                    Rectangle rectTop = new Rectangle(imgPhotoTop.Width - coveredWidth, 0, coveredWidth, imgPhotoTop.Height);
 
                     PixelFormat pixelFormatTop = imgPhotoTop.PixelFormat;
                     Bitmap bmpTop = imgPhotoTop.Clone(rectTop, pixelFormatTop);
