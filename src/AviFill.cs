@@ -27,21 +27,21 @@ namespace AviFill
                 Bitmap imgPhotoBottom = (Bitmap)ButtomImage;
                 Bitmap imgPhotoTop = (Bitmap)TopImage;
                 //宽带
-                int X_Corp = imgPhotoTop.Width / 2;
+                int centerX = imgPhotoTop.Width / 2;
                 //高带
-                int Y_Corp = imgPhotoTop.Height / 2;
-                int R_0 = 0;
+                int centerY = imgPhotoTop.Height / 2;
+                int diameter = 0;
                 //图坎数量
                 int frameCount = FilePathstrs.Length;
                 //对角线
-                int D_Corp = (int)Math.Ceiling(Math.Sqrt((double)imgPhotoTop.Width * imgPhotoTop.Width + (double)imgPhotoTop.Height * imgPhotoTop.Height));
+                int diagonal = (int)Math.Ceiling(Math.Sqrt((double)imgPhotoTop.Width * imgPhotoTop.Width + (double)imgPhotoTop.Height * imgPhotoTop.Height));
                 for (int i = 0; i < FilePathstrs.Length; i++)
                 {
                     // The diameter grows by 1000 / N per frame with integer division, or by the
                     // picture's diagonal / N rounded up when that is larger, so the last circle
                     // covers the whole picture. With 4 paths and a diagonal of at most 1000 pixels
                     // it is 250, 500, 750, then 1000 pixels.
-                    R_0 += Math.Max(1000 / frameCount, (D_Corp + frameCount - 1) / frameCount); //半径内敛 
+                    diameter += Math.Max(1000 / frameCount, (diagonal + frameCount - 1) / frameCount); //半径内敛 
                     // Drawing goes straight onto the base picture, so each frame keeps the earlier
                     // circles and the caller's base image is changed.
                     Graphics g = Graphics.FromImage(imgPhotoBottom);
@@ -50,7 +50,7 @@ namespace AviFill
                     TextureBrush tb = new TextureBrush(imgPhotoTop);//使用画刷等间隔裁减图片
                     // The circle is centred on the overlay's centre, so the overlay is expected to
                     // match the base in size.
-                    g.FillEllipse(tb, X_Corp - R_0 / 2, Y_Corp - R_0 / 2, R_0, R_0);//填充圆形
+                    g.FillEllipse(tb, centerX - diameter / 2, centerY - diameter / 2, diameter, diameter);//填充圆形
                     tb.Dispose();
                     g.Dispose();
                     imgPhotoBottom.Save(FilePathstrs[i], ImageFormat.Jpeg);
