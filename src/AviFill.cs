@@ -132,11 +132,9 @@ namespace AviFill
         public bool CreateFillPic(string[] FilePathstrs, System.Drawing.Image ButtomImage, System.Drawing.Image TopImage)
         {
             //底图
-            int X_tu1 = ButtomImage.Width / 2;
-            int Y_tu1 = ButtomImage.Height / 2;
-            int Wide_tu = ButtomImage.Width;
-            int Height_tu = ButtomImage.Height;
-            int Wide_sjt = 0;
+            int centerX = ButtomImage.Width / 2;
+            int centerY = ButtomImage.Height / 2;
+            int overlaySide = 0;
 
 
             if (FilePathstrs.Length == 0)
@@ -150,7 +148,7 @@ namespace AviFill
                 Bitmap imgPhotoTop = (Bitmap)TopImage;
 
                 //旋转角度
-                float Angle_XZ = 0;
+                float angle = 0;
                 //图坎数量
                 for (int i = 0; i < FilePathstrs.Length; i++)
                 {
@@ -161,29 +159,27 @@ namespace AviFill
                     // 270, then 360.
                     float frameCount = FilePathstrs.Length;
                     //旋转角度计算
-                    float XZ_JD = 360 / frameCount;
+                    float angleStep = 360 / frameCount;
                     //宽带
-                    int Per_Wide = Wide_tu / FilePathstrs.Length;
-                    //高带
-                    int Per_Height = Height_tu / FilePathstrs.Length;
+                    int stepWidth = ButtomImage.Width / FilePathstrs.Length;
                     // The overlay side grows by width / N per frame. The overlay is stretched to a
                     // square of that side, so its aspect ratio is not kept.
-                    Wide_sjt += Per_Wide;
-                    Angle_XZ += XZ_JD;
+                    overlaySide += stepWidth;
+                    angle += angleStep;
                     //裁取一定大小图片
-                    Bitmap bmp_zt = new Bitmap(imgPhotoTop, Wide_sjt, Wide_sjt);
+                    Bitmap bmpScaled = new Bitmap(imgPhotoTop, overlaySide, overlaySide);
                     //设置透明度
-                    Color color = System.Drawing.Color.FromArgb(0, 0, 0, 0);
+                    Color color = Color.FromArgb(0, 0, 0, 0);
                    //旋转图片
-                    Bitmap bmp_JZ = KiRotate(bmp_zt, Angle_XZ, color);
+                    Bitmap bmpRotated = KiRotate(bmpScaled, angle, color);
                     //绘图
                     Graphics g = Graphics.FromImage(imgPhotoBottomCopy);
                     // The rotated bitmap is larger than the square, so it is centred on the base's
                     // midpoint using its own size.
-                    g.DrawImage(bmp_JZ, X_tu1 - bmp_JZ.Width / 2, Y_tu1 - bmp_JZ.Height / 2, bmp_JZ.Width, bmp_JZ.Height);
+                    g.DrawImage(bmpRotated, centerX - bmpRotated.Width / 2, centerY - bmpRotated.Height / 2, bmpRotated.Width, bmpRotated.Height);
                     g.Dispose();
-                    bmp_zt.Dispose();
-                    bmp_JZ.Dispose();
+                    bmpScaled.Dispose();
+                    bmpRotated.Dispose();
                     imgPhotoBottomCopy.Save(FilePathstrs[i], ImageFormat.Jpeg);
                     imgPhotoBottomCopy.Dispose();
                 }
@@ -220,7 +216,7 @@ namespace AviFill
 
             GraphicsPath path = new GraphicsPath();
             path.AddRectangle(new RectangleF(0f, 0f, w, h));
-            System.Drawing.Drawing2D.Matrix mtrx = new System.Drawing.Drawing2D.Matrix();
+            Matrix mtrx = new Matrix();
             mtrx.Rotate(angle);
             // These are the bounds of the padded rectangle after rotation. For a 102 by 102
             // rectangle at 45 degrees they are about 144 by 144, with a negative X and Y.
