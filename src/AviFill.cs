@@ -379,15 +379,15 @@ namespace AviFill
                 for (int i = 0; i < FilePathstrs.Length; i++)
                 {
 
-                    float per = FilePathstrs.Length;
-                    float percent = 1f / per;
+                    float frameCount = FilePathstrs.Length;
+                    float alphaStep = 1f / frameCount;
                     // The overlay's alpha runs i / N, so the first frame shows only the base. The
                     // last frame is forced to full opacity. With 4 paths the alphas are 0, 0.25,
                     // 0.5, then 1.
-                    float percent_1 = percent * i;
+                    float alpha = alphaStep * i;
                     if (i == FilePathstrs.Length - 1)
                     {
-                        percent_1 = 1.0f;
+                        alpha = 1.0f;
                     }
 
 
@@ -396,7 +396,7 @@ namespace AviFill
 						new float[] {1, 0, 0, 0, 0},
 						new float[] {0, 1, 0, 0, 0},
 						new float[] {0, 0, 1, 0, 0},
-						new float[] {0, 0, 0, percent_1, 0},
+						new float[] {0, 0, 0, alpha, 0},
 						new float[] {0, 0, 0, 0, 1}
 					};
                     ColorMatrix colorMatrix = new ColorMatrix(points);
