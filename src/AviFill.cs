@@ -494,30 +494,29 @@ namespace AviFill
             try
             {
 
-                Random random = new Random();
                 TextureBrush tb = new TextureBrush(TopImage);//传入底图
                 // The strips are painted straight onto the caller's base picture, so frames build
                 // up and the input image is changed.
                 Graphics g = Graphics.FromImage(ButtomImage);//传入需要填充的图片
                 //画面操作画电位置随机数队列获取
-                int[] w = GetRandomArray(TopImage.Width, 0, TopImage.Width - 1);
-                int t = 0;
+                int[] columns = GetRandomArray(TopImage.Width, 0, TopImage.Width - 1);
+                int columnIndex = 0;
                 for (int i = 0; i < FilePathstrs.Length; i++)
                 {
 
-                    // Each frame adds width / N columns. Since per * N is never more than the
-                    // width, t stays inside w. The leftover columns are never painted; with width
-                    // 643 and 4 paths, 3 columns stay as base.
-                    int per = TopImage.Width / FilePathstrs.Length;
+                    // Each frame adds width / N columns. Since columnsPerFrame * N is never more
+                    // than the width, columnIndex stays inside columns. The leftover columns are
+                    // never painted; with width 643 and 4 paths, 3 columns stay as base.
+                    int columnsPerFrame = TopImage.Width / FilePathstrs.Length;
 
-                    for (int j = 0; j < per; j++)
+                    for (int j = 0; j < columnsPerFrame; j++)
                     {
 
                         // This fills a one-pixel-wide, full-height strip at that column with the
                         // overlay's pixels.
-                        g.FillRectangle(tb, w[t], 0, 1, TopImage.Height);
+                        g.FillRectangle(tb, columns[columnIndex], 0, 1, TopImage.Height);
 
-                        t++;
+                        columnIndex++;
                     }
                     ButtomImage.Save(FilePathstrs[i], ImageFormat.Jpeg);
                 }
@@ -544,31 +543,31 @@ namespace AviFill
             // result is a permutation of the range. When Number is larger than the range size, the
             // loop cannot finish.
             int j;
-            int[] b = new int[Number];
-            Random r = new Random();
+            int[] result = new int[Number];
+            Random random = new Random();
             for (j = 0; j < Number; j++)
             {
                 // The upper bound of Random.Next is exclusive, hence the + 1 to include maxNum.
-                int i = r.Next(minNum, maxNum + 1);
+                int value = random.Next(minNum, maxNum + 1);
                 int k;
                 for (k = 0; k < j; k++)
                 {
 
-                    if (b[k] == i)
+                    if (result[k] == value)
                     {
                         break;
                     }
                 }
                 if (j == k)
                 {
-                    b[j] = i;
+                    result[j] = value;
                 }
                 else
                 {
                     j--;
                 }
             }
-            return b;
+            return result;
         }
     }
 }
