@@ -440,8 +440,6 @@ namespace AviFill
                 int frameCount = FilePathstrs.Length;
                 int stepWidth = ButtomImage.Width / frameCount; //均分每一宽度
                 int coveredWidth = 0;
-                
-                Bitmap bmp = null;
                 for (int i = 0; i < FilePathstrs.Length; i++)
                 {
                     coveredWidth += stepWidth;
@@ -460,7 +458,7 @@ namespace AviFill
                     PixelFormat pixelFormatTop = imgPhotoTop.PixelFormat;
                     Bitmap bmpTop = imgPhotoTop.Clone(rectTop, pixelFormatTop);
 
-                    bmp = new Bitmap(imgPhotoBottom.Width, imgPhotoBottom.Height);
+                    Bitmap bmp = new Bitmap(imgPhotoBottom.Width, imgPhotoBottom.Height);
                     Graphics g = Graphics.FromImage(bmp);
                     g.DrawImageUnscaled(bmpTop, 0, 0, imgPhotoBottom.Width, imgPhotoBottom.Height);
                     g.DrawImageUnscaled(bmpBottom, bmpTop.Width, 0);
